@@ -3,6 +3,11 @@ using UnityEngine.SceneManagement;
 
 public partial class Ball : MonoBehaviour
 {
+    public float Speed;
+    public Rigidbody2D fisicas2D;
+    Vector2 starposition;
+    Vector2 velocidad;
+
     public Ball()
     {
         Speed = 300f;
@@ -52,6 +57,8 @@ public class Brick : MonoBehaviour
 
 public partial class GameManager : MonoBehaviour
 {
+    public int lives;
+
     public GameManager()
     {
         lives = 3;
@@ -100,6 +107,12 @@ public class GameOverScene : MonoBehaviour
 
 public partial class Player : MonoBehaviour
 {
+    public float moveSpeed;
+    public Rigidbody2D rigidbody2D;
+    Vector2 starposition;
+    float inputValue;
+    Vector2 direccion;
+
     public Player()
     {
         moveSpeed = 25f;
