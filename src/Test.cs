@@ -32,9 +32,8 @@ public partial class Ball : MonoBehaviour
         // regardless of prior motion.
         this.@transform.position = starposition;
         fisicas2D.velocity = Vector2.zero;
-        // Random.Range with int arguments excludes the max, so x is only ever -1 or 0: the ball
-        // launches straight up or up-left, never up-right.
-        velocidad.x = Random.Range(-1, 1);
+        // The max is excluded, so x is -1, 0 or 1.
+        velocidad.x = Random.Range(-1, 2);
         velocidad.y = 1;
         fisicas2D.AddForce(velocidad * Speed);
     }
