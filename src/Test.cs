@@ -15,7 +15,7 @@ public partial class Ball : MonoBehaviour
 
     void Start()
     {
-        starposition = (UnityEngine.Vector2)(this.@transform.position);
+        starposition = (UnityEngine.Vector2)(transform.position);
         ResetBall();
     }
     void OnCollisionEnter2D(Collision2D collision)
@@ -30,7 +30,7 @@ public partial class Ball : MonoBehaviour
     {
         // Clearing velocity before AddForce makes every relaunch start at the same speed
         // regardless of prior motion.
-        this.@transform.position = starposition;
+        transform.position = starposition;
         fisicas2D.velocity = Vector2.zero;
         // The max is excluded, so x is -1, 0 or 1.
         velocidad.x = Random.Range(-1, 2);
@@ -85,7 +85,7 @@ public partial class GameManager : MonoBehaviour
     {
         // The brick calls this before destroying itself, and Destroy takes effect at end of frame,
         // so the last brick still counts as a child; one remaining means it is the last.
-        if (this.@transform.childCount <= 1)
+        if (transform.childCount <= 1)
         {
             // Loads the next scene in build order; the last level needs a following scene or the
             // load fails.
@@ -120,7 +120,7 @@ public partial class Player : MonoBehaviour
     // Start is called once before the first execution of Update after the MonoBehaviour is created
     void Start()
     {
-        starposition = (UnityEngine.Vector2)(this.@transform.position);
+        starposition = (UnityEngine.Vector2)(transform.position);
     }
 
     // Update is called once per frame
@@ -142,7 +142,7 @@ public partial class Player : MonoBehaviour
 
     public void ResetPlayer()
     {
-        this.@transform.position = starposition;
+        transform.position = starposition;
         rigidbody2D.velocity = Vector2.zero;
     }
 }
