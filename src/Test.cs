@@ -15,7 +15,7 @@ public partial class Ball : MonoBehaviour
 
     void Start()
     {
-        starposition = (UnityEngine.Vector2)(transform.position);
+        starposition = transform.position;
         ResetBall();
     }
     void OnCollisionEnter2D(Collision2D collision)
@@ -120,7 +120,7 @@ public partial class Player : MonoBehaviour
     // Start is called once before the first execution of Update after the MonoBehaviour is created
     void Start()
     {
-        starposition = (UnityEngine.Vector2)(transform.position);
+        starposition = transform.position;
     }
 
     // Update is called once per frame
